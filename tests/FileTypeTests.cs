@@ -49,6 +49,6 @@ public class FileTypeTests {
 			(typeof(tagTEXTMETRICA), 56),
 		};
 		foreach (var (type, size) in sizes)
-			Assert.True(Marshal.SizeOf(type) == size, $"{type.FullName} is {Marshal.SizeOf(type)} bytes");
+			Assert.Equal((type, size), (type, Marshal.SizeOf(type)));
 	}
 }
